@@ -1,6 +1,5 @@
 namespace PELDEBEX.ServerCluster.Personal.Backup
 {
-    using Object.Library;
     using System;
     using System.Collections.Generic;
 

@@ -7,6 +7,7 @@ namespace ModuleInitialization
     {
         private static bool initialized;
 
+        [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Initialize()
         {
         }
