@@ -38,8 +38,8 @@ namespace PELDEBEX.ServerCluster.Personal.Backup
         {
             get
             {
-                // Only non-LocalDB connections demand a password; a LocalDB configuration with a
-                // null Password still reaches the Replace call below.
+                // Only non-LocalDB connections demand a password; on LocalDB a null Password is
+                // taken as empty.
                 if (!IsLocalDB && string.IsNullOrEmpty(Password))
                 {
                     throw new System.ApplicationException("Please provide password for SQL Management access.");
@@ -50,7 +50,7 @@ namespace PELDEBEX.ServerCluster.Personal.Backup
                 return @"Data Source=" + Server + @";
 Initial Catalog=master;
 User ID=" + Username.Replace(";", @"\;") + @";
-Password=" + Password.Replace(";", @"\;") + ";";
+Password=" + Password?.Replace(";", @"\;") + ";";
             }
 
         }
