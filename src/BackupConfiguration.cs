@@ -44,13 +44,13 @@ namespace PELDEBEX.ServerCluster.Personal.Backup
                 {
                     throw new System.ApplicationException("Please provide password for SQL Management access.");
                 }
-                // Semicolons in the user name and password are backslash-escaped so they cannot
-                // end the key/value pair early. Initial Catalog is always master, whatever
-                // DatabaseName holds.
+                // The user name and password are double-quoted, with inner double quotes doubled,
+                // so a semicolon cannot end the key/value pair early. Initial Catalog is always
+                // master, whatever DatabaseName holds.
                 return @"Data Source=" + Server + @";
 Initial Catalog=master;
-User ID=" + Username.Replace(";", @"\;") + @";
-Password=" + Password?.Replace(";", @"\;") + ";";
+User ID=""" + Username.Replace("\"", "\"\"") + @""";
+Password=""" + Password?.Replace("\"", "\"\"") + "\";";
             }
 
         }

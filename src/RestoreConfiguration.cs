@@ -31,11 +31,11 @@ namespace PELDEBEX.ServerCluster.Personal.Backup
                     throw new ApplicationException("Please provide password for SQL Management access.");
                 }
                 // Password is stored encrypted and is decrypted only while the connection string
-                // is built; semicolons are escaped after decryption, as in BackupConfiguration.
+                // is built; it and the user name are quoted as in BackupConfiguration.
                 return @"Data Source=" + Server + @";
 Initial Catalog=master;
-User ID=" + Username.Replace(";", @"\;") + @";
-Password=" + Encryption.DecryptRegistry(Password).Replace(";", @"\;") + ";";
+User ID=""" + Username.Replace("\"", "\"\"") + @""";
+Password=""" + Encryption.DecryptRegistry(Password).Replace("\"", "\"\"") + "\";";
             }
 
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -23,19 +24,25 @@ namespace PELDEBEX.ServerCluster.Personal.Backup.Tests
             }
         }
 
+        private static string[] Parse(string connectionString)
+        {
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            return new[] { builder.Count.ToString(), (string)builder["User ID"], (string)builder["Password"] };
+        }
+
         [Fact]
         public void BackupConnectionString()
         {
             BackupConfiguration configuration = new BackupConfiguration("sa");
             configuration.Server = @"(localdb)\v11.0";
-            Assert.Equal("Data Source=(localdb)\\v11.0;\nInitial Catalog=master;\nUser ID=sa;\nPassword=;", configuration.ConnectionString);
+            Assert.Equal("Data Source=(localdb)\\v11.0;\nInitial Catalog=master;\nUser ID=\"sa\";\nPassword=\"\";", configuration.ConnectionString);
 
             configuration.IsLocalDB = false;
             Assert.Equal(NoPassword, Assert.Throws<ApplicationException>(() => configuration.ConnectionString).Message);
 
             configuration.Username = "s;a";
-            configuration.Password = "p;w";
-            Assert.EndsWith("\nUser ID=s\\;a;\nPassword=p\\;w;", configuration.ConnectionString);
+            configuration.Password = "p;\"w";
+            Assert.Equal(new[] { "4", "s;a", "p;\"w" }, Parse(configuration.ConnectionString));
         }
 
         [Fact]
@@ -45,11 +52,12 @@ namespace PELDEBEX.ServerCluster.Personal.Backup.Tests
             configuration.Server = "localhost";
             Assert.Equal(NoPassword, Assert.Throws<ApplicationException>(() => configuration.ConnectionString).Message);
 
-            configuration.Password = Encryption.EncryptRegistry("p;w");
-            Assert.Equal("Data Source=localhost;\nInitial Catalog=master;\nUser ID=sa;\nPassword=p\\;w;", configuration.ConnectionString);
+            configuration.Username = "s;a";
+            configuration.Password = Encryption.EncryptRegistry("p;\"w");
+            Assert.Equal(new[] { "4", "s;a", "p;\"w" }, Parse(configuration.ConnectionString));
 
             RestoreConfiguration copy = RoundTrip(configuration);
-            Assert.Equal(new[] { "localhost", "sa", configuration.Password }, new[] { copy.Server, copy.Username, copy.Password });
+            Assert.Equal(new[] { "localhost", "s;a", configuration.Password }, new[] { copy.Server, copy.Username, copy.Password });
         }
 
         [Fact]
