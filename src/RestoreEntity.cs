@@ -89,7 +89,7 @@ namespace PELDEBEX.ServerCluster.Personal.Backup
             if (object.ReferenceEquals(other, this)) return true;
             // Calls the (RestoreEntity, RestoreEntity) operator, which tests the reference against
             // null before Equals runs, so this cannot recurse.
-            if (other == (RestoreEntity)null) return false;
+            if (other == null) return false;
 
             return this.Date == other.Date && this.Destination == other.Destination && this.Size == other.Size && this.Status == other.Status;
         }
