@@ -1,5 +1,4 @@
 using System;
-using PELDEBEX.ServerCluster.Personal.Backup;
 
 namespace PELDEBEX.ServerCluster.Personal.Backup
 {
